@@ -1,9 +1,5 @@
 using CommandLine;
-using Microsoft.CSharp;
 using System;
-using System.CodeDom;
-using System.CodeDom.Compiler;
-using System.IO;
 
 namespace RemoveSubsystem
 {
