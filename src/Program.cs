@@ -23,8 +23,7 @@ namespace RemoveSubsystem
 			var system = Lon.GetSystem(dbName , out var keepAlive);
 			var ourSubSystem = Lon.GetSubSystem(system , subSystem);
 			// Path looks like Root.Lighting.Subsystem 1.GroupC , where groupc is the one to delete
-			var path = ourSubSystem.Path;
-			var pathParts = path.Split('.');
+			var pathParts = ourSubSystem.Path.Split('.');
 			// Second-to-last path part is the direct parent; a name containing '.' would shift
 			// this.
 			var parentSubsystem = pathParts[pathParts.Length - 2];
@@ -44,10 +43,9 @@ namespace RemoveSubsystem
 			}
 				
 			var sub1 = Lon.GetSubSystem(system , "Subsystem 1");
-			var ourSubsystemName = ourSubSystem.Name;
 			// Removal goes through the parent's collection by name, not through the subsystem
 			// object.
-			sub1.Subsystems.Remove(ourSubsystemName);
+			sub1.Subsystems.Remove(ourSubSystem.Name);
 
 			if (keepAlive.Sys.Description == "") keepAlive = null;
 		}
